@@ -1,0 +1,14 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace HibernatingRhinos.Profiler.Client.Views
+{
+    public partial class SessionUsageAlertItem : UserControl
+    {
+        public SessionUsageAlertItem()
+        {
+            // Loads the XAML markup, which declares no child elements.
+            InitializeComponent();
+        }
+    }
+}
