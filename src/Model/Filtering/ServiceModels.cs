@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Xml.Schema;
 using HibernatingRhinos.Profiler.BackEnd.Bridge;
-using HibernatingRhinos.Profiler.Client.Xaml;
 
 namespace HibernatingRhinos.Profiler.Client.Model.Filtering
 {

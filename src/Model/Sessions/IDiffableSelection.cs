@@ -1,5 +1,4 @@
 using Caliburn.PresentationFramework;
-using HibernatingRhinos.Profiler.Client.Model.Timelines;
 using HibernatingRhinos.Profiler.Client.Services;
 
 namespace HibernatingRhinos.Profiler.Client.Model.Sessions

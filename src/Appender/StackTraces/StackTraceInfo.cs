@@ -1,0 +1,6 @@
+namespace HibernatingRhinos.Profiler.Appender.StackTraces
+{
+	public class StackTraceInfo
+	{
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace HibernatingRhinos.Profiler.BackEnd
+{
+	public interface IHaveTimestamp
+	{
+		DateTime Timestamp { get; }
+	}
+}
