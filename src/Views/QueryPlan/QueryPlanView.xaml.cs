@@ -96,6 +96,11 @@ namespace HibernatingRhinos.Profiler.Client.Views.QueryPlan
                 queryModel.DisplayZoomPanel = true;
 		}
 
+		private void HandleHideClick(object sender, RoutedEventArgs e)
+		{
+			((QueryPlanModel) DataContext).HideZoomPanel();
+		}
+
 		private void HandleMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
 		{
 			// A drag pans by the cursor's distance from this start point, applied to the scroll
