@@ -201,11 +201,9 @@ namespace HibernatingRhinos.Profiler.Client.Views.QueryPlan
 			Canvas.SetLeft(VisibleArea, newPosition.X);
 			Canvas.SetTop(VisibleArea, newPosition.Y);
 
-			double middleOfRectangleX = VisibleArea.ActualWidth / 2;
-			double middleOfRectangleY = VisibleArea.ActualHeight / 2;
-
-			double differenceX = (newPosition.X - middleOfRectangleX) / MiniMap.ActualWidth;
-			double differenceY = (newPosition.Y - middleOfRectangleY) / MiniMap.ActualHeight;
+			// The new position is the rectangle's left edge, which UpdateMiniMap places at the offset's fraction.
+			double differenceX = newPosition.X / MiniMap.ActualWidth;
+			double differenceY = newPosition.Y / MiniMap.ActualHeight;
 
 			double newOffsetX = rootContainer.ExtentWidth * differenceX;
 			double newOffsetY = rootContainer.ExtentHeight * differenceY;
